@@ -51,7 +51,7 @@ namespace Installer2011
 
                 proc.StartInfo = processStartInfo;
                 proc.StartInfo.FileName = sFSM_FiloConstuction;
-                proc.StartInfo.WorkingDirectory = "Zennelia.Software";
+                proc.StartInfo.WorkingDirectory = Path.GetDirectoryName(sFSM_FiloConstuction);
                 proc.StartInfo.CreateNoWindow = false;
                 proc.StartInfo.UseShellExecute = true;
                 proc.StartInfo.RedirectStandardOutput = false;
